@@ -1116,11 +1116,12 @@ namespace Dbasic {
                 tdRunning = Thread.CurrentThread;
                 b4pdir = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
                 cPPC = "true";
-                // When run from a file path, the "file:\" prefix (6 characters) is cut off so
-                // b4pdir can be used with Path.Combine. cPPC is set to "false" only when that path
-                // is seen on a platform other than Windows CE.
-                if (b4pdir.StartsWith(@"file:\")) {
-                    b4pdir = b4pdir.Remove(0, 6);
+                // When run from a file path, the "file:" prefix is cut off with the "\" after it
+                // ("file:\C:\dir"; Mono's "file:/dir" keeps its "/"), so b4pdir can be used with
+                // Path.Combine. cPPC is set to "false" only when that path is seen on a platform
+                // other than Windows CE.
+                if (b4pdir.StartsWith("file:")) {
+                    b4pdir = b4pdir.Remove(0, 5).TrimStart('\\');
                     if (Environment.OSVersion.Platform != PlatformID.WinCE)
                         cPPC = "false";
                 }
