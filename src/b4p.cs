@@ -507,13 +507,13 @@ namespace Dbasic {
         /// </summary>
         string __main_timeonscreen() {
             try {
-                string zna = "";
-                string znb = "";
-                string znc = "";
-                string znd = "";
-                string zne = "";
-                string tna = "";
-                string ttb = "";
+                string minuteTens = "";
+                string minuteUnits = "";
+                string secondUnits = "";
+                string secondTens = "";
+                string minuteHundreds = "";
+                string minutes = "";
+                string seconds = "";
                 // Seconds are capped at 59999 so the minutes never exceed 999 and always fit the
                 // three minute digit labels; 59999 s shows as 999 m 59 s. The cap is written back
                 // into var__main_tijd, so the countdown also starts from 59999.
@@ -522,26 +522,26 @@ namespace Dbasic {
                 }
                 // The minutes are whole minutes from the seconds count, e.g. 3725 s gives
                 // floor(3725 / 60) = 62 minutes.
-                tna = (Math.Floor((var__main_tijd == "" ? 0 : Double.Parse(var__main_tijd, cul)) / (60))).ToString(cul);
+                minutes = (Math.Floor((var__main_tijd == "" ? 0 : Double.Parse(var__main_tijd, cul)) / (60))).ToString(cul);
                 // The seconds are what is left after the whole minutes, e.g. 3725 - 62 * 60 = 5
                 // seconds, so the value is always in 0..59.
-                ttb = ((var__main_tijd == "" ? 0 : Double.Parse(var__main_tijd, cul)) - (tna == "" ? 0 : Double.Parse(tna, cul)) * (60)).ToString(cul);
+                seconds = ((var__main_tijd == "" ? 0 : Double.Parse(var__main_tijd, cul)) - (minutes == "" ? 0 : Double.Parse(minutes, cul)) * (60)).ToString(cul);
                 // The hundreds digit of the minutes, e.g. 62 minutes gives 0 and 999 gives 9. The
                 // cap above keeps it a single digit.
-                zne = (Math.Floor((tna == "" ? 0 : Double.Parse(tna, cul)) / (100))).ToString(cul);
+                minuteHundreds = (Math.Floor((minutes == "" ? 0 : Double.Parse(minutes, cul)) / (100))).ToString(cul);
                 // The tens digit of the minutes, e.g. 62 gives floor((62 - 0) / 10) = 6.
-                zna = (Math.Floor(((tna == "" ? 0 : Double.Parse(tna, cul)) - (zne == "" ? 0 : Double.Parse(zne, cul)) * (100)) / (10))).ToString(cul);
+                minuteTens = (Math.Floor(((minutes == "" ? 0 : Double.Parse(minutes, cul)) - (minuteHundreds == "" ? 0 : Double.Parse(minuteHundreds, cul)) * (100)) / (10))).ToString(cul);
                 // The units digit of the minutes, e.g. 62 - 0 * 100 - 6 * 10 = 2.
-                znb = ((tna == "" ? 0 : Double.Parse(tna, cul)) - (zne == "" ? 0 : Double.Parse(zne, cul)) * (100) - (zna == "" ? 0 : Double.Parse(zna, cul)) * (10)).ToString(cul);
+                minuteUnits = ((minutes == "" ? 0 : Double.Parse(minutes, cul)) - (minuteHundreds == "" ? 0 : Double.Parse(minuteHundreds, cul)) * (100) - (minuteTens == "" ? 0 : Double.Parse(minuteTens, cul)) * (10)).ToString(cul);
                 // The tens digit of the seconds, e.g. 5 seconds gives 0 and 47 seconds gives 4.
-                znd = (Math.Floor((ttb == "" ? 0 : Double.Parse(ttb, cul)) / (10))).ToString(cul);
+                secondTens = (Math.Floor((seconds == "" ? 0 : Double.Parse(seconds, cul)) / (10))).ToString(cul);
                 // The units digit of the seconds, e.g. 47 - 4 * 10 = 7.
-                znc = ((ttb == "" ? 0 : Double.Parse(ttb, cul)) - (znd == "" ? 0 : Double.Parse(znd, cul)) * (10)).ToString(cul);
-                __main_uur1.Text = (string) (zne);
-                __main_uur2.Text = (string) (zna);
-                __main_uur3.Text = (string) (znb);
-                __main_sec1.Text = (string) (znd);
-                __main_sec2.Text = (string) (znc);
+                secondUnits = ((seconds == "" ? 0 : Double.Parse(seconds, cul)) - (secondTens == "" ? 0 : Double.Parse(secondTens, cul)) * (10)).ToString(cul);
+                __main_uur1.Text = (string) (minuteHundreds);
+                __main_uur2.Text = (string) (minuteTens);
+                __main_uur3.Text = (string) (minuteUnits);
+                __main_sec1.Text = (string) (secondTens);
+                __main_sec2.Text = (string) (secondUnits);
                 return "";
         }
             catch (Exception __tma_error_e) {
