@@ -195,8 +195,8 @@ namespace Dbasic {
         /// </summary>
         string __main_resetbut_click() {
             try {
-                __main_timerdown.Enabled = (bool.Parse("false".ToLower(cul)));
-                __main_timering.Enabled = (bool.Parse("false".ToLower(cul)));
+                __main_timerdown.Enabled = false;
+                __main_timering.Enabled = false;
                 var__main_tijd = "0";
                 __main_timeonscreen();
                 __main_comment.Text = (string) ("");
@@ -241,7 +241,7 @@ namespace Dbasic {
         /// </summary>
         string __main_start_click() {
             try {
-                __main_timerdown.Enabled = (bool.Parse("true".ToLower(cul)));
+                __main_timerdown.Enabled = true;
                 return "";
         }
             catch (Exception __tma_error_e) {
@@ -375,13 +375,13 @@ namespace Dbasic {
                 __main_flb.TextAlignment((Control) CEnhancedObject.GetControlStringOrRef("main", "uur3"), unchecked((int) (__main_flb.alCenter)));
                 __main_flb.TextAlignment((Control) CEnhancedObject.GetControlStringOrRef("main", "sec1"), unchecked((int) (__main_flb.alCenter)));
                 __main_flb.TextAlignment((Control) CEnhancedObject.GetControlStringOrRef("main", "sec2"), unchecked((int) (__main_flb.alCenter)));
-                __main_flb.SetFontStyle((Control) CEnhancedObject.GetControlStringOrRef("main", "uur1"), bool.Parse((string) ("true").ToLower(cul)), bool.Parse((string) ("false").ToLower(cul)), bool.Parse((string) ("false").ToLower(cul)), bool.Parse((string) ("false").ToLower(cul)));
-                __main_flb.SetFontStyle((Control) CEnhancedObject.GetControlStringOrRef("main", "uur2"), bool.Parse((string) ("true").ToLower(cul)), bool.Parse((string) ("false").ToLower(cul)), bool.Parse((string) ("false").ToLower(cul)), bool.Parse((string) ("false").ToLower(cul)));
-                __main_flb.SetFontStyle((Control) CEnhancedObject.GetControlStringOrRef("main", "uur3"), bool.Parse((string) ("true").ToLower(cul)), bool.Parse((string) ("false").ToLower(cul)), bool.Parse((string) ("false").ToLower(cul)), bool.Parse((string) ("false").ToLower(cul)));
-                __main_flb.SetFontStyle((Control) CEnhancedObject.GetControlStringOrRef("main", "sec1"), bool.Parse((string) ("true").ToLower(cul)), bool.Parse((string) ("false").ToLower(cul)), bool.Parse((string) ("false").ToLower(cul)), bool.Parse((string) ("false").ToLower(cul)));
-                __main_flb.SetFontStyle((Control) CEnhancedObject.GetControlStringOrRef("main", "sec2"), bool.Parse((string) ("true").ToLower(cul)), bool.Parse((string) ("false").ToLower(cul)), bool.Parse((string) ("false").ToLower(cul)), bool.Parse((string) ("false").ToLower(cul)));
+                __main_flb.SetFontStyle((Control) CEnhancedObject.GetControlStringOrRef("main", "uur1"), true, false, false, false);
+                __main_flb.SetFontStyle((Control) CEnhancedObject.GetControlStringOrRef("main", "uur2"), true, false, false, false);
+                __main_flb.SetFontStyle((Control) CEnhancedObject.GetControlStringOrRef("main", "uur3"), true, false, false, false);
+                __main_flb.SetFontStyle((Control) CEnhancedObject.GetControlStringOrRef("main", "sec1"), true, false, false, false);
+                __main_flb.SetFontStyle((Control) CEnhancedObject.GetControlStringOrRef("main", "sec2"), true, false, false, false);
                 __main_flb.TextAlignment((Control) CEnhancedObject.GetControlStringOrRef("main", "labelbalk"), unchecked((int) (__main_flb.alCenter)));
-                __main_flb.SetFontStyle((Control) CEnhancedObject.GetControlStringOrRef("main", "labelbalk"), bool.Parse((string) ("true").ToLower(cul)), bool.Parse((string) ("false").ToLower(cul)), bool.Parse((string) ("false").ToLower(cul)), bool.Parse((string) ("false").ToLower(cul)));
+                __main_flb.SetFontStyle((Control) CEnhancedObject.GetControlStringOrRef("main", "labelbalk"), true, false, false, false);
                 return "";
         }
             catch (Exception __tma_error_e) {
@@ -478,7 +478,7 @@ namespace Dbasic {
                 if (LCompareEqual(var__main_tijd, "0"))
                     Other.Sound(Path.Combine(b4pdir, "eggtimer.wav"));
                 else
-                    __main_timering.Enabled = (bool.Parse("false".ToLower(cul)));
+                    __main_timering.Enabled = false;
                 return "";
         }
             catch (Exception __tma_error_e) {
@@ -568,8 +568,8 @@ namespace Dbasic {
         /// </summary>
         string __main_stop_click() {
             try {
-                __main_timerdown.Enabled = (bool.Parse("false".ToLower(cul)));
-                __main_timering.Enabled = (bool.Parse("false".ToLower(cul)));
+                __main_timerdown.Enabled = false;
+                __main_timering.Enabled = false;
                 return "";
         }
             catch (Exception __tma_error_e) {
@@ -608,8 +608,8 @@ namespace Dbasic {
                 } else {
                     // Stop the countdown before turning on the alarm, so the two timers are never
                     // both counting down the value.
-                    __main_timerdown.Enabled = (bool.Parse("false".ToLower(cul)));
-                    __main_timering.Enabled = (bool.Parse("true".ToLower(cul)));
+                    __main_timerdown.Enabled = false;
+                    __main_timering.Enabled = true;
                     // Call the tick handler directly so the first alarm sounds right away, without
                     // waiting the 5000 ms interval of timering.
                     __main_timering_tick();
