@@ -199,7 +199,7 @@ namespace Dbasic {
                 __main_timering.Enabled = false;
                 var__main_tijd = "0";
                 __main_timeonscreen();
-                __main_comment.Text = (string) ("");
+                __main_comment.Text = "";
                 return "";
         }
             catch (Exception __tma_error_e) {
@@ -227,7 +227,7 @@ namespace Dbasic {
                 // not start the countdown, and the hint text asks the user to press Start.
                 var__main_tijd = (180).ToString(cul);
                 __main_timeonscreen();
-                __main_comment.Text = (string) ("Egg - soft: press 'Start' when water is boiling!");
+                __main_comment.Text = "Egg - soft: press 'Start' when water is boiling!";
                 return "";
         }
             catch (Exception __tma_error_e) {
@@ -394,7 +394,7 @@ namespace Dbasic {
                 // 480 s = 8 minutes.
                 var__main_tijd = (480).ToString(cul);
                 __main_timeonscreen();
-                __main_comment.Text = (string) ("Rice - speed boiling: press 'Start' when water is boiling!");
+                __main_comment.Text = "Rice - speed boiling: press 'Start' when water is boiling!";
                 return "";
         }
             catch (Exception __tma_error_e) {
@@ -457,7 +457,7 @@ namespace Dbasic {
                 // 300 s = 5 minutes.
                 var__main_tijd = (300).ToString(cul);
                 __main_timeonscreen();
-                __main_comment.Text = (string) ("Egg - hard: press 'Start' when water is boiling!");
+                __main_comment.Text = "Egg - hard: press 'Start' when water is boiling!";
                 return "";
         }
             catch (Exception __tma_error_e) {
@@ -491,7 +491,7 @@ namespace Dbasic {
                 // 1200 s = 20 minutes.
                 var__main_tijd = (1200).ToString(cul);
                 __main_timeonscreen();
-                __main_comment.Text = (string) ("Potatoes: press 'Start' when water is boiling!");
+                __main_comment.Text = "Potatoes: press 'Start' when water is boiling!";
                 return "";
         }
             catch (Exception __tma_error_e) {
@@ -537,11 +537,11 @@ namespace Dbasic {
                 secondTens = (Math.Floor((seconds == "" ? 0 : Double.Parse(seconds, cul)) / (10))).ToString(cul);
                 // The units digit of the seconds, e.g. 47 - 4 * 10 = 7.
                 secondUnits = ((seconds == "" ? 0 : Double.Parse(seconds, cul)) - (secondTens == "" ? 0 : Double.Parse(secondTens, cul)) * (10)).ToString(cul);
-                __main_uur1.Text = (string) (minuteHundreds);
-                __main_uur2.Text = (string) (minuteTens);
-                __main_uur3.Text = (string) (minuteUnits);
-                __main_sec1.Text = (string) (secondTens);
-                __main_sec2.Text = (string) (secondUnits);
+                __main_uur1.Text = minuteHundreds;
+                __main_uur2.Text = minuteTens;
+                __main_uur3.Text = minuteUnits;
+                __main_sec1.Text = secondTens;
+                __main_sec2.Text = secondUnits;
                 return "";
         }
             catch (Exception __tma_error_e) {
@@ -554,7 +554,7 @@ namespace Dbasic {
                 // 600 s = 10 minutes.
                 var__main_tijd = (600).ToString(cul);
                 __main_timeonscreen();
-                __main_comment.Text = (string) ("Brocolli: press 'Start' when water is boiling!");
+                __main_comment.Text = "Brocolli: press 'Start' when water is boiling!";
                 return "";
         }
             catch (Exception __tma_error_e) {
@@ -582,7 +582,7 @@ namespace Dbasic {
                 // 2100 s = 35 minutes.
                 var__main_tijd = (2100).ToString(cul);
                 __main_timeonscreen();
-                __main_comment.Text = (string) ("Asparagus: press 'Start' when water is boiling!");
+                __main_comment.Text = "Asparagus: press 'Start' when water is boiling!";
                 return "";
         }
             catch (Exception __tma_error_e) {
