@@ -255,21 +255,14 @@ namespace Dbasic {
         /// </summary>
         string __main_flb_resize() {
             try {
-                double __tma_pre_S10_0 = fixY;
-                float __tma_op_S10_1 = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height;
-                double __tma_op_div_S10_2 = (52 * (scaleY));
-                double __tma_pre_S10_3 = ((__tma_op_S10_1 - (__tma_op_div_S10_2)));
                 // Top = screen height minus 52 scaled pixels minus the bar height, so the bar
                 // stays just above the bottom. With fixY = 1, scaleY = 1, a height of 320 and a
                 // bar of 20, that is 320 - 52 - 20 = 248. Dividing by fixY and then multiplying by
                 // fixY again leaves only the bar height in scaled units.
-                __main_labelbalk.Top = (int) ((((double) (__tma_pre_S10_3 / (__tma_pre_S10_0))) - ((double) (__main_labelbalk.Height / (fixY)))) * (fixY));
-                double __tma_pre_S11_0 = fixX;
-                float __tma_op_S11_1 = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width;
-                double __tma_pre_S11_2 = ((double) (((double) (__tma_op_S11_1 / (__tma_pre_S11_0)))));
+                __main_labelbalk.Top = (int) (((System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height - 52 * scaleY) / fixY - __main_labelbalk.Height / fixY) * fixY);
                 // The bar always spans the full screen width; with fixX = 1 this is simply the
                 // width.
-                __main_labelbalk.Width = (int) ((__tma_pre_S11_2) * ((fixX)));
+                __main_labelbalk.Width = (int) (System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width / fixX * fixX);
                 __main_styles();
                 return "";
         }
@@ -429,15 +422,8 @@ namespace Dbasic {
                 __main_hardware1 = new System.Hardware();
                 htControls["__main_hardware1"] = __main_hardware1;
                 CEnhancedObject.htShemotAzamim[__main_hardware1] = "__main_hardware1";
-                double __tma_pre_S52_0 = fixY;
-                float __tma_op_S52_1 = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height;
-                double __tma_op_div_S52_2 = (52 * (scaleY));
-                double __tma_pre_S52_3 = ((__tma_op_S52_1 - (__tma_op_div_S52_2)));
-                __main_labelbalk.Top = (int) ((((double) (__tma_pre_S52_3 / (__tma_pre_S52_0))) - ((double) (__main_labelbalk.Height / (fixY)))) * (fixY));
-                double __tma_pre_S53_0 = fixX;
-                float __tma_op_S53_1 = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width;
-                double __tma_pre_S53_2 = ((double) (((double) (__tma_op_S53_1 / (__tma_pre_S53_0)))));
-                __main_labelbalk.Width = (int) ((__tma_pre_S53_2) * ((fixX)));
+                __main_labelbalk.Top = (int) (((System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height - 52 * scaleY) / fixY - __main_labelbalk.Height / fixY) * fixY);
+                __main_labelbalk.Width = (int) (System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width / fixX * fixX);
                 __main_styles();
                 // The form must be shown before Main goes on, so that shownForm is set when the
                 // constructor checks it before calling Application.Run.
